@@ -23,9 +23,9 @@ namespace _telraVia
         /// instance is built. The images are loaded from the images folder next to the working
         /// directory.
         /// </summary>
-        private Bitmap Image_run = new Bitmap(MainForm.currentDirectory + "\\images\\" + "run.gif");
-        private Bitmap Image_stop = new Bitmap(MainForm.currentDirectory + "\\images\\" + "stop.gif");
-        private Bitmap Image_pause = new Bitmap(MainForm.currentDirectory + "\\images\\" + "pause.gif");
+        private Bitmap Image_run = new Bitmap(Path.Combine(MainForm.currentDirectory, "images", "run.gif"));
+        private Bitmap Image_stop = new Bitmap(Path.Combine(MainForm.currentDirectory, "images", "stop.gif"));
+        private Bitmap Image_pause = new Bitmap(Path.Combine(MainForm.currentDirectory, "images", "pause.gif"));
         public static string currentDirectory = Directory.GetCurrentDirectory().ToString();
         /// <summary>
         /// All four arrays are indexed by the grid row index (current_id), not by the task id. They
