@@ -1,0 +1,1 @@
+select id,`name`,is_first from {spiderTablePrefix}spider {where} order by id 

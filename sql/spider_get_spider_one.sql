@@ -1,0 +1,1 @@
+select * from {spiderTablePrefix}spider where id={id} 
