@@ -630,7 +630,8 @@ namespace _telraVia
                     DataTable d = Mysql.spiderImportInSpider(content);
                     // The cells are set by position, which follows the column order Id, Name, Img,
                     // Status. The Img cell is left unset, so it shows the column's NullValue.
-                    this.dataGridViewSpider.Rows.Add();
+                    // The id is read before the row is added, so a failed import adds no row.
+                    this.dataGridViewSpider.Rows.Add(d.Rows[0]["id"].ToString());
                     int count = this.dataGridViewSpider.Rows.Count - 1;
                     this.dataGridViewSpider.Rows[count].Cells[0].Value = d.Rows[0]["id"].ToString();
                     this.dataGridViewSpider.Rows[count].Cells[1].Value = d.Rows[0]["name"].ToString();
