@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Reflection;
 using System.Text;
@@ -114,32 +115,41 @@ namespace _telraVia.Tests
         }
 
         /// <summary>
-        /// Runs action while a timer answers each modal dialog that it opens: a message box is
-        /// recorded and answered OK; a file dialog is given the path. Returns the messages shown.
+        /// Runs action while a timer answers each modal dialog that it opens, once each: a message
+        /// box is recorded and answered OK, a file dialog is given the path, and any other form
+        /// goes to fill. Returns the messages shown.
         /// </summary>
-        public static List<string> Answering(Action action, string path = null)
+        public static List<string> Answering(Action action, string path = null, Action<Form> fill = null)
         {
             List<string> messages = new List<string>();
+            List<Form> seen = new List<Form>(Application.OpenForms.Cast<Form>());
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
             timer.Interval = 200;
             timer.Tick += delegate
             {
-                foreach (Form form in Application.OpenForms)
+                foreach (Form form in new List<Form>(Application.OpenForms.Cast<Form>()))
                 {
-                    if (form.GetType().Name == "MessageBoxForm" && form.Visible)
+                    if (!form.Visible || seen.Contains(form))
+                        continue;
+                    seen.Add(form);
+                    if (form.GetType().Name == "MessageBoxForm")
                     {
                         messages.Add(Field<string>(form, "msgbox_text"));
                         form.DialogResult = DialogResult.OK;
-                        return;
                     }
-                    if (form.GetType().Name == "DialogForm" && form.Visible && path != null)
+                    else if (form.GetType().Name == "DialogForm")
                     {
                         foreach (Control c in All(form))
                             if (c.GetType() == typeof(ComboBox) && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown)
                                 c.Text = path;
                         ((Button)form.AcceptButton).PerformClick();
-                        return;
                     }
+                    else if (fill != null)
+                    {
+                        // Outside the tick, so that the dialogs that fill opens are answered too.
+                        form.BeginInvoke(new MethodInvoker(() => fill(form)));
+                    }
+                    return;
                 }
             };
             timer.Start();
