@@ -70,6 +70,13 @@ namespace _telraVia
             {
                 int id = getId(current_id);
                 RichTextBox rtb = richTextBoxes[current_id];
+                // Workers log through the window's thread: Mono's text boxes are not safe to
+                // change from another thread while they paint.
+                if (rtb.InvokeRequired)
+                {
+                    rtb.Invoke(new Action<int, string>(printLogs), current_id, logs);
+                    return;
+                }
 
                 // The newest line goes on top, numbered by the per-task counter, which starts at 1
                 // when the tab is created.

@@ -143,7 +143,11 @@ namespace _telraVia
                         getTextBox = this.richTextBoxTest4;
                         break;
                 }
-                getTextBox.AppendText(logs + "\n");
+                // The test thread logs through the window's thread, as MainForm.printLogs does.
+                if (getTextBox.InvokeRequired)
+                    getTextBox.Invoke(new Action<int, string>(printLogs), si, logs);
+                else
+                    getTextBox.AppendText(logs + "\n");
             }
             catch { }
         }
