@@ -187,6 +187,7 @@ namespace _telraVia.Tests
     {
         readonly HttpListener listener = new HttpListener();
         public readonly Dictionary<string, string> Pages = new Dictionary<string, string>();
+        public readonly List<string> Hits = new List<string>();
         public readonly string Root;
         public Encoding Encoding = Encoding.UTF8;
 
@@ -208,7 +209,10 @@ namespace _telraVia.Tests
                     HttpListenerContext context = listener.GetContext();
                     string page;
                     lock (Pages)
+                    {
                         Pages.TryGetValue(context.Request.Url.AbsolutePath, out page);
+                        Hits.Add(context.Request.Url.AbsolutePath);
+                    }
                     byte[] body = Encoding.GetBytes(page ?? "");
                     context.Response.StatusCode = page == null ? 404 : 200;
                     context.Response.OutputStream.Write(body, 0, body.Length);

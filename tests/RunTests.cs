@@ -1,0 +1,146 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace _telraVia.Tests
+{
+    public class RunTests : IDisposable
+    {
+        readonly Site site = new Site();
+        MainForm form;
+        int task;
+
+        public RunTests() { Env.Init(); }
+
+        public void Dispose()
+        {
+            if (form != null)
+            {
+                form.Close();
+                foreach (System.Threading.Thread worker in Ui.Field<System.Threading.Thread[]>(form, "threades"))
+                    if (worker != null) worker.Join();
+            }
+            site.Dispose();
+            if (task != 0) Mysql.spiderDelSpider(task);
+        }
+
+        /// <summary>A task with rules for the pages that List, Intro and Catalog write.</summary>
+        int NewTask(string name, int isFirst, string listPath)
+        {
+            int id = Db.NewTask(name, isFirst);
+            Db.Scalar("spider", "update spider set url=@p0, cat=@p1, `interval`=@p2, release_over_url=@p3, time_out=5000, encoding_list='utf-8', encoding_introduction='utf-8', encoding_catalog='utf-8' where id=@p4",
+                "\n" + site.Root + listPath.TrimStart('/') + "\n", "玄幻|3\n默认分类|1", string.Join("|", Enumerable.Repeat("600", 24)), site.Root + "over", id);
+            string[,] rules =
+            {
+                { "列表", "<div id=\"list\">(.*?)</div>" }, { "条目", "<li>.*?</li>" },
+                { "小说名称", "<a href=\"[^\"]*/\">(.*?)</a>" }, { "介绍页网址", "<a href=\"([^\"]*/)\">" },
+                { "作者", "<span>(.*?)</span>" }, { "目录页网址", "<a href=\"([^\"]*index\\.html)\">" },
+                { "最新章节", "<a href=\"[^\"]*/\\d+\\.html\">(.*?)</a>" }, { "最新章节网址", "<a href=\"([^\"]*/\\d+\\.html)\">" },
+                { "分类", "<p class=\"cat\">(.*?)</p>" }, { "作者", "<p class=\"author\">(.*?)</p>" },
+                { "封面", "<img src=\"(.*?)\">" }, { "介绍", "<div class=\"intro\">(.*?)</div>" },
+                { "目录", "<ul>(.*?)</ul>" }, { "条目", "<li>.*?</li>" },
+                { "章节名称", "<a[^>]*>(.*?)</a>" }, { "章节网址", "<a href=\"(.*?)\">" },
+            };
+            DataTable ids = Db.Table("spider", "select id from spider_rule where config_id=@p0 order by id", id);
+            for (int i = 0; i < 16; i++)
+                Db.Scalar("spider", "update spider_rule set regex=@p0 where id=@p1", rules[i, 1], ids.Rows[i][0]);
+            return id;
+        }
+
+        void List(string path, params string[] books)
+        {
+            site.Pages[path] = "<html><div id=\"list\">" + string.Concat(books.Select(b => "<li>" + b + "</li>")) + "</div></html>";
+        }
+
+        static string Book(string dir, string name, string author, string latest, int number)
+        {
+            return "<a href=\"" + dir + "\">" + name + "</a><span>" + author + "</span><a href=\"" + dir + "index.html\">目录</a><a href=\"" + dir + number + ".html\">" + latest + "</a>";
+        }
+
+        void Catalog(string dir, params string[] chapters)
+        {
+            site.Pages[dir + "index.html"] = "<ul>" + string.Concat(chapters.Select((c, i) => "<li><a href=\"" + (i + 1) + ".html\">" + c + "</a></li>")) + "</ul>";
+        }
+
+        RichTextBox Log()
+        {
+            RichTextBox[] boxes = Ui.Field<RichTextBox[]>(form, "richTextBoxes");
+            return boxes.Length == 0 ? null : boxes[Ui.RowOf(form, task)];
+        }
+
+        /// <summary>运行 on the task's row, as the context menu does, until the round ends.</summary>
+        void Round()
+        {
+            int ends = Log() == null ? 0 : Rounds();
+            Ui.Click(form, "运行ToolStripMenuItem");
+            Assert.True(Ui.WaitFor(() => Rounds() > ends, 60), Log().Text);
+            Ui.Click(form, "停止ToolStripMenuItem");
+        }
+
+        int Rounds()
+        {
+            return Log().Text.Split('\n').Count(l => l.Contains("本轮结束，下轮将在"));
+        }
+
+        void Start(string name, int isFirst)
+        {
+            task = NewTask(name, isFirst, "/list.html");
+            form = Ui.ShowMain();
+            Ui.Click(form, "全部站点ToolStripMenuItem");
+            Ui.Select(form.dataGridViewSpider, Ui.RowOf(form, task));
+        }
+
+        [Fact]
+        public void ARoundCollectsAnOriginalNovelAndPublishesIt()
+        {
+            string name = "天书" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            site.Pages["/book/1/"] = "<p class=\"cat\">玄幻</p><p class=\"author\">张三丰</p><img src=\"/cover/1.jpg\"><div class=\"intro\">简介</div>";
+            List("/list.html", Book("/book/1/", name, "张三", "第二章", 2));
+            Catalog("/book/1/", "第一章", "第二章");
+            site.Pages["/over"] = "";
+            Start("原创运行", 1);
+
+            Round();
+            DataTable novel = Db.Table("spider", "select * from spider_data_novel_" + task);
+            Assert.Equal(1, novel.Rows.Count);
+            DataRow n = novel.Rows[0];
+            Assert.Equal(name, n["name"]);
+            Assert.Equal("张三丰", n["author"]);
+            Assert.Equal(3, n["cat_id"]);
+            Assert.Equal(site.Root + "cover/1.jpg", n["frontcover"]);
+            Assert.Equal("简介", n["introduction"]);
+            Assert.Equal(site.Root + "book/1/2.html", n["chapter_url"]);
+            Assert.Equal(Basic.getKey(name + "_张三"), n["key_name_author"]);
+            int web = (int)n["return_novel_id"];
+            Assert.Equal(1, n["is_release"]);
+            Assert.Equal("第二章", Db.Scalar("web", "select chapter from novel where id=@p0", web));
+            Assert.Equal("第二章", Db.Scalar("web", "select chapter_first from novel where id=@p0", web));
+            Assert.Equal(new[] { "第一章", "第二章" }, Chapters(web));
+            Assert.Equal(site.Root + "book/1/1.html", Db.Scalar("web", "select chapter_url from chapter_" + web / 1000 + " where novel_id=@p0 order by id limit 1", web));
+            Assert.Contains("成功发布", Log().Text);
+            Assert.Equal(0, Db.Count("spider", "select count(*) from spider_data_chapter_" + task + "_" + n["id"] + " where is_release=0"));
+            Assert.Contains("/over", site.Hits);
+
+            Round();
+            Assert.Contains("无需更新", Log().Text);
+            Assert.Equal(2, Chapters(web).Length);
+
+            List("/list.html", Book("/book/1/", name, "张三", "第三章", 3));
+            Round();
+            Assert.Equal(2, Chapters(web).Length);
+
+            Catalog("/book/1/", "第一章", "第二章", "第三章");
+            Round();
+            Assert.Equal(new[] { "第一章", "第二章", "第三章" }, Chapters(web));
+            Assert.Equal("第三章", Db.Scalar("web", "select chapter from novel where id=@p0", web));
+            Assert.Equal(site.Root + "book/1/3.html", Db.Scalar("spider", "select chapter_url from spider_data_novel_" + task));
+        }
+
+        static string[] Chapters(int web)
+        {
+            return Db.Table("web", "select chapter from chapter_" + web / 1000 + " where novel_id=@p0 order by id", web).Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray();
+        }
+    }
+}
