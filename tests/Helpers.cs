@@ -182,16 +182,22 @@ namespace _telraVia.Tests
         }
     }
 
-    /// <summary>A small web site on 127.0.0.1: each path answers with the page set for it.</summary>
-    sealed class Site : IDisposable
+    /// <summary>
+    /// A small web site on 127.0.0.1: each path answers with the page set for it. One serves the
+    /// whole run and is never closed: Mono aborts when the test domain unloads while the
+    /// listener's closing callbacks still run.
+    /// </summary>
+    sealed class Site
     {
+        public static readonly Site Shared = new Site();
+
         readonly HttpListener listener = new HttpListener();
         public readonly Dictionary<string, string> Pages = new Dictionary<string, string>();
         public readonly List<string> Hits = new List<string>();
         public readonly string Root;
         public Encoding Encoding = Encoding.UTF8;
 
-        public Site()
+        Site()
         {
             int port = 20000 + new Random().Next(20000);
             Root = "http://127.0.0.1:" + port + "/";
@@ -222,11 +228,6 @@ namespace _telraVia.Tests
                 {
                 }
             }
-        }
-
-        public void Dispose()
-        {
-            listener.Close();
         }
     }
 }

@@ -8,7 +8,7 @@ namespace _telraVia.Tests
 {
     public class RunTests : IDisposable
     {
-        readonly Site site = new Site();
+        readonly Site site = Site.Shared;
         MainForm form;
         int task;
 
@@ -22,7 +22,6 @@ namespace _telraVia.Tests
                 foreach (System.Threading.Thread worker in Ui.Field<System.Threading.Thread[]>(form, "threades"))
                     if (worker != null) worker.Join();
             }
-            site.Dispose();
             if (task != 0) Mysql.spiderDelSpider(task);
         }
 
@@ -136,6 +135,70 @@ namespace _telraVia.Tests
             Assert.Equal(new[] { "第一章", "第二章", "第三章" }, Chapters(web));
             Assert.Equal("第三章", Db.Scalar("web", "select chapter from novel where id=@p0", web));
             Assert.Equal(site.Root + "book/1/3.html", Db.Scalar("spider", "select chapter_url from spider_data_novel_" + task));
+        }
+
+        [Fact]
+        public void ARoundLinksOtherTasksNovelsToTheWebOnesOnly()
+        {
+            string name = "镜像" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            int web = Mysql.webAddNovel(Basic.getKey(name + "_李四").ToString(), name, "李四", "", "", "", "1");
+            List("/list.html", Book("/a/", name, "李四", "第二章", 2), Book("/b/", name + "外", "李四", "第一章", 1));
+            Catalog("/a/", "第一章", "第二章");
+            Catalog("/b/", "第一章");
+            Start("非原创运行", 0);
+
+            Round();
+            DataTable novels = Db.Table("spider", "select name,is_release,return_novel_id,cat_id from spider_data_novel_" + task + " order by id");
+            Assert.Equal(new object[] { name, 1, web, 0 }, novels.Rows[0].ItemArray);
+            Assert.Equal(new object[] { name + "外", 2, 0, 0 }, novels.Rows[1].ItemArray);
+            Assert.Equal(new[] { "第一章", "第二章" }, Chapters(web));
+            Assert.Equal(5, Db.Scalar("web", "select min(website_id) from chapter_" + web / 1000 + " where novel_id=@p0", web));
+            Assert.Equal(new object[] { "第二章", "", 0 }, Db.Table("web", "select chapter,chapter_first,chapter_is_first from novel where id=@p0", web).Rows[0].ItemArray);
+            Assert.Contains("不再发布", Log().Text);
+        }
+
+        [Fact]
+        public void PausesResumesAndStopsARunningTaskAndClosingEndsIt()
+        {
+            // A rule that backtracks for a long time keeps the worker busy on the list page.
+            site.Pages["/list.html"] = "<div id=\"list\">" + new string('a', 40) + "</div>";
+            Start("暂停运行", 0);
+            Db.Scalar("spider", "update spider_rule set regex='(a|aa)+b' where config_id=@p0 and page='list' and name='条目'", task);
+            ContextMenuStrip menu = Ui.Field<ContextMenuStrip>(form, "contextMenuStrip1");
+            Func<string> enabled = () =>
+            {
+                menu.Show(form, System.Drawing.Point.Empty);
+                string items = string.Concat(new[] { "运行", "暂停", "停止" }.Select(i => Ui.Field<ToolStripMenuItem>(form, i + "ToolStripMenuItem").Enabled ? "1" : "0"));
+                menu.Close();
+                return items;
+            };
+            DataGridViewCell status = form.dataGridViewSpider.Rows[Ui.RowOf(form, task)].Cells["dataGridViewSpiderColumnStatus"];
+            Assert.Equal("100", enabled());
+
+            Ui.Click(form, "运行ToolStripMenuItem");
+            System.Threading.Thread worker = Ui.Field<System.Threading.Thread[]>(form, "threades")[Ui.RowOf(form, task)];
+            Assert.Equal("011", enabled());
+
+            // 暂停 suspends the worker only while it runs, not while it waits: click until it does.
+            Assert.True(Ui.WaitFor(() => { Ui.Click(form, "暂停ToolStripMenuItem"); return status.Value.ToString() == "2"; }, 10));
+            Assert.Equal(System.Threading.ThreadState.Suspended, worker.ThreadState);
+            Assert.Contains("任务暂停", Log().Text);
+            Assert.Equal("101", enabled());
+
+            Ui.Click(form, "运行ToolStripMenuItem");
+            Assert.Equal("1", status.Value.ToString());
+            Assert.NotEqual(System.Threading.ThreadState.Suspended, worker.ThreadState);
+            Assert.Same(worker, Ui.Field<System.Threading.Thread[]>(form, "threades")[Ui.RowOf(form, task)]);
+
+            Ui.Click(form, "停止ToolStripMenuItem");
+            Assert.Equal("0", status.Value.ToString());
+            Assert.True(worker.Join(10000));
+            Assert.Contains("任务停止", Log().Text);
+
+            Ui.Click(form, "运行ToolStripMenuItem");
+            worker = Ui.Field<System.Threading.Thread[]>(form, "threades")[Ui.RowOf(form, task)];
+            form.Close();
+            Assert.True(worker.Join(10000));
         }
 
         static string[] Chapters(int web)
