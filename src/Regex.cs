@@ -270,7 +270,7 @@ namespace _telraVia
                 html = System.Text.RegularExpressions.Regex.Replace(html, @"\s+", " ", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
                 // Runs after the bracket conversion so both ASCII and full-width parentheses are
                 // covered.
-                html = System.Text.RegularExpressions.Regex.Replace(html, @"（.*?(求|订阅|收藏|更|票).*?）", "", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+                html = System.Text.RegularExpressions.Regex.Replace(html, @"（[^（）]*?(求|订阅|收藏|更|票)[^（）]*?）", "", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
             }
             catch
             {
