@@ -106,6 +106,16 @@ namespace _telraVia.Tests
             grid.CurrentCell = grid.Rows[row].Cells[1];
         }
 
+        /// <summary>编辑该任务 on the task's row: the TaskForm it opens.</summary>
+        public static TaskForm Edit(MainForm form, int id)
+        {
+            Click(form, "全部站点ToolStripMenuItem");
+            Select(form.dataGridViewSpider, RowOf(form, id));
+            Click(form, "编辑任务ToolStripMenuItem");
+            Application.DoEvents();
+            return Application.OpenForms.OfType<TaskForm>().Single();
+        }
+
         public static int RowOf(MainForm form, int id)
         {
             foreach (DataGridViewRow row in form.dataGridViewSpider.Rows)
@@ -193,9 +203,9 @@ namespace _telraVia.Tests
 
         readonly HttpListener listener = new HttpListener();
         public readonly Dictionary<string, string> Pages = new Dictionary<string, string>();
+        public readonly Dictionary<string, Encoding> Encodings = new Dictionary<string, Encoding>();
         public readonly List<string> Hits = new List<string>();
         public readonly string Root;
-        public Encoding Encoding = Encoding.UTF8;
 
         Site()
         {
@@ -214,12 +224,15 @@ namespace _telraVia.Tests
                 {
                     HttpListenerContext context = listener.GetContext();
                     string page;
+                    Encoding encoding;
                     lock (Pages)
                     {
                         Pages.TryGetValue(context.Request.Url.AbsolutePath, out page);
+                        if (!Encodings.TryGetValue(context.Request.Url.AbsolutePath, out encoding))
+                            encoding = Encoding.UTF8;
                         Hits.Add(context.Request.Url.AbsolutePath);
                     }
-                    byte[] body = Encoding.GetBytes(page ?? "");
+                    byte[] body = encoding.GetBytes(page ?? "");
                     context.Response.StatusCode = page == null ? 404 : 200;
                     context.Response.OutputStream.Write(body, 0, body.Length);
                     context.Response.Close();

@@ -10,7 +10,7 @@ namespace _telraVia.Tests
     {
         readonly Site site = Site.Shared;
         MainForm form;
-        int task;
+        int task, web;
 
         public RunTests() { Env.Init(); }
 
@@ -23,6 +23,8 @@ namespace _telraVia.Tests
                     if (worker != null) worker.Join();
             }
             if (task != 0) Mysql.spiderDelSpider(task);
+            Db.Scalar("web", "delete from novel where id=@p0", web);
+            Db.Scalar("web", "delete from chapter_" + web / 1000 + " where novel_id=@p0", web);
         }
 
         /// <summary>A task with rules for the pages that List, Intro and Catalog write.</summary>
@@ -112,7 +114,7 @@ namespace _telraVia.Tests
             Assert.Equal("简介", n["introduction"]);
             Assert.Equal(site.Root + "book/1/2.html", n["chapter_url"]);
             Assert.Equal(Basic.getKey(name + "_张三"), n["key_name_author"]);
-            int web = (int)n["return_novel_id"];
+            web = (int)n["return_novel_id"];
             Assert.Equal(1, n["is_release"]);
             Assert.Equal("第二章", Db.Scalar("web", "select chapter from novel where id=@p0", web));
             Assert.Equal("第二章", Db.Scalar("web", "select chapter_first from novel where id=@p0", web));
@@ -141,7 +143,7 @@ namespace _telraVia.Tests
         public void ARoundLinksOtherTasksNovelsToTheWebOnesOnly()
         {
             string name = "镜像" + Guid.NewGuid().ToString("N").Substring(0, 6);
-            int web = Mysql.webAddNovel(Basic.getKey(name + "_李四").ToString(), name, "李四", "", "", "", "1");
+            web = Mysql.webAddNovel(Basic.getKey(name + "_李四").ToString(), name, "李四", "", "", "", "1");
             List("/list.html", Book("/a/", name, "李四", "第二章", 2), Book("/b/", name + "外", "李四", "第一章", 1));
             Catalog("/a/", "第一章", "第二章");
             Catalog("/b/", "第一章");

@@ -92,12 +92,8 @@ namespace _telraVia.Tests
                 var shown = Ui.Answering(() => Ui.Click(form, "编辑任务ToolStripMenuItem"));
                 Assert.Equal(new[] { "请选择要编辑的网站！" }, shown);
 
-                Ui.Click(form, "全部站点ToolStripMenuItem");
+                TaskForm editor = Ui.Edit(form, id);
                 int row = Ui.RowOf(form, id);
-                Ui.Select(form.dataGridViewSpider, row);
-                Ui.Click(form, "编辑任务ToolStripMenuItem");
-                TaskForm editor = Application.OpenForms.Cast<Form>().OfType<TaskForm>().Single();
-                Application.DoEvents();
 
                 DataGridView config = Ui.Field<DataGridView>(editor, "dataGridViewConfig");
                 Assert.Equal("编辑测试", config.Rows[0].Cells[0].Value);
