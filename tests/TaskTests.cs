@@ -188,6 +188,7 @@ namespace _telraVia.Tests
                 Assert.Equal(11, Tables(imported));
 
                 Assert.Equal(new[] { "导入失败" }, Ui.Answering(() => Ui.Click(form, "导入新任务ToolStripMenuItem"), broken));
+                Assert.Contains("Mysql:dataAdapter:spider:not a task:", File.ReadAllText(Path.Combine("logs", "error.log")));
                 Assert.Equal(rows + 1, form.dataGridViewSpider.Rows.Count);
             }
             finally
