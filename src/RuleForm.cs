@@ -26,7 +26,6 @@ namespace _telraVia
         private Label label5;
         private TextBox textBoxDiscardResult;
         private Button buttonSaveRule;
-        private TaskForm taskForm;
         private DataGridView dataGridView;
         private int rowIndex;
 
@@ -34,7 +33,6 @@ namespace _telraVia
             int rmtags, int entocn, int is_url, string result, string discard_url, string discard_result)
         {
             this.InitializeComponent();
-            taskForm = _taskForm;
             dataGridView = _dataGridView;
             rowIndex = _rowIndex;
 
