@@ -35,7 +35,7 @@ namespace _telraVia
                 {
                     string goto_url = "";
                     string httpDomain = "";
-                    if (System.Text.RegularExpressions.Regex.IsMatch(url, @"http://", System.Text.RegularExpressions.RegexOptions.IgnoreCase))
+                    if (System.Text.RegularExpressions.Regex.IsMatch(url, @"https?://", System.Text.RegularExpressions.RegexOptions.IgnoreCase))
                     {
                         goto_url = url;
                     }
@@ -48,13 +48,13 @@ namespace _telraVia
                                 // Lazy match: scheme and host up to the first slash after it. If
                                 // the page url has no slash after the host, Remove throws and the
                                 // result stays "".
-                                httpDomain = System.Text.RegularExpressions.Regex.Match(domain_url, "http://.*?/", System.Text.RegularExpressions.RegexOptions.IgnoreCase).ToString();
+                                httpDomain = System.Text.RegularExpressions.Regex.Match(domain_url, "https?://.*?/", System.Text.RegularExpressions.RegexOptions.IgnoreCase).ToString();
                                 httpDomain = httpDomain.Remove(httpDomain.Length - 1, 1);//去除最后一个 '/'  
                                 goto_url = httpDomain + url;
                             }
                             else
                             {
-                                httpDomain = System.Text.RegularExpressions.Regex.Match(domain_url, "http://.*/", System.Text.RegularExpressions.RegexOptions.IgnoreCase).ToString();
+                                httpDomain = System.Text.RegularExpressions.Regex.Match(domain_url, "https?://.*/", System.Text.RegularExpressions.RegexOptions.IgnoreCase).ToString();
                                 goto_url = httpDomain + url;
                             }
                         }

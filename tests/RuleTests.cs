@@ -142,6 +142,9 @@ namespace _telraVia.Tests
             Assert.Equal("http://a.example:81/x.html", Regex.url("http://a.example:81/d/p.html", "/x.html"));
             Assert.Equal("http://a.example:81/d/x.html", Regex.url("http://a.example:81/d/p.html", "x.html"));
             Assert.Equal("", Regex.url("http://a.example:81/d/p.html", ""));
+            Assert.Equal("https://b.example/x", Regex.url("http://a.example/d/p.html", "https://b.example/x"));
+            Assert.Equal("https://a.example/x.html", Regex.url("https://a.example/d/p.html", "/x.html"));
+            Assert.Equal("https://a.example/d/x.html", Regex.url("https://a.example/d/p.html", "x.html"));
         }
 
         [Fact]
