@@ -16,6 +16,10 @@ namespace _telraVia
         /// This instance is replaced by the caller's form in the constructor.
         /// </summary>
         private MainForm mainForm = new MainForm();
+        /// <summary>
+        /// The thread of the test that runs now; one test runs at a time.
+        /// </summary>
+        private System.Threading.Thread testThread = null;
 
         public TaskForm(MainForm _mainForm,int _config_id, int _current_id)
         {
@@ -76,13 +80,13 @@ namespace _telraVia
                 {
                     case 2:
                         dataTable = this.getDataGridView(this.dataGridViewRuleList);
-                        _url = textBoxTestUrl2.Text;
-                        _encoding = textBoxTestEncoding2.Text;
+                        _url = getText(textBoxTestUrl2);
+                        _encoding = getText(textBoxTestEncoding2);
                         break;
                     case 4:
                         dataTable = this.getDataGridView(this.dataGridViewRuleCatalog);
-                        _url = textBoxTestUrl4.Text;
-                        _encoding = textBoxTestEncoding4.Text;
+                        _url = getText(textBoxTestUrl4);
+                        _encoding = getText(textBoxTestEncoding4);
                         break;
 
                 }
@@ -109,8 +113,8 @@ namespace _telraVia
             try
             {
                 DataTable dataTable = this.getDataGridView(this.dataGridViewRuleIntroduction);
-                string _url = textBoxTestUrl3.Text;
-                string _encoding = textBoxTestEncoding3.Text;
+                string _url = getText(textBoxTestUrl3);
+                string _encoding = getText(textBoxTestEncoding3);
                 
                 string[] getValue = Run.runOneDimensional(_url,_encoding, dataTable, 300000);
                 for (int i=0;i<getValue.Length;i++)
@@ -150,6 +154,14 @@ namespace _telraVia
                     getTextBox.AppendText(logs + "\n");
             }
             catch { }
+        }
+
+        // 在窗口线程读取textbox的值
+        private string getText(Control control)
+        {
+            if (control.InvokeRequired)
+                return (string)control.Invoke(new Func<Control, string>(getText), control);
+            return control.Text;
         }
 
         // 设置textbox的值从table里
@@ -211,6 +223,9 @@ namespace _telraVia
         {
             try
             {
+                // The test thread reads the grid through the window's thread.
+                if (dataGridView.InvokeRequired)
+                    return (DataTable)dataGridView.Invoke(new Func<DataGridView, DataTable>(getDataGridView), dataGridView);
                 DataTable dataTable = new DataTable();
                 int rowCount = dataGridView.Rows.Count;
                 int columnCount = dataGridView.Columns.Count;
@@ -249,8 +264,11 @@ namespace _telraVia
                 // Turning this check off lets the worker thread started below append to the test
                 // text boxes without a cross-thread exception.
                 Control.CheckForIllegalCrossThreadCalls = false;
-                System.Threading.Thread thread = new System.Threading.Thread(run);
-                thread.Start(si);
+                // A press while a test still runs starts no second one.
+                if (testThread != null && testThread.IsAlive)
+                    return;
+                testThread = new System.Threading.Thread(run);
+                testThread.Start(si);
             }
             catch { }
         }

@@ -68,13 +68,14 @@ namespace _telraVia.Tests
                 grid.Rows[i].Cells[2].Value = regexes[i];
         }
 
-        string Test(TaskForm editor, int step, string url, string encoding)
+        string Test(TaskForm editor, int step, string url, string encoding, int presses = 1)
         {
             Ui.Field<TextBox>(editor, "textBoxTestUrl" + step).Text = url;
             Ui.Field<TextBox>(editor, "textBoxTestEncoding" + step).Text = encoding;
             RichTextBox box = Ui.Field<RichTextBox>(editor, "richTextBoxTest" + step);
             Ui.Click(editor, "buttonNext" + (step - 1));
-            Ui.Click(editor, "buttonTest" + step);
+            for (int i = 0; i < presses; i++)
+                Ui.Click(editor, "buttonTest" + step);
             Assert.True(Ui.WaitFor(() => box.Text.Contains("本轮结束"), 30), box.Text);
             return box.Text;
         }
@@ -100,8 +101,10 @@ namespace _telraVia.Tests
             Assert.Contains("2.---", list);
             Assert.Contains("[小说名称]：地书", list);
 
-            string introduction = Test(editor, 3, site.Root + "t/1/", "utf-8");
+            string introduction = Test(editor, 3, site.Root + "t/1/", "utf-8", 2);
             Assert.Contains("[分类]：玄幻/张三\n[作者]：张三\n[封面]：" + site.Root + "t/1/c.jpg\n[介绍]：\n", introduction);
+            // The second press came while the first test ran: it started no second test.
+            Assert.Single(introduction.Split('\n'), l => l.Contains("本轮测试进行中"));
 
             string catalog = Test(editor, 4, site.Root + "t/1/index.html", "utf-8");
             Assert.Contains("[章节名称]：第一章\n[章节网址]：" + site.Root + "t/1/1.html\n", catalog);
