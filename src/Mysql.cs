@@ -152,7 +152,8 @@ namespace _telraVia
             return num;
         }
 
-        static void executeNonQuery(string bs, string sql)
+        // false when the statement failed
+        static bool executeNonQuery(string bs, string sql)
         {
             MySqlConnection mySqlConnection = null;
             MySqlCommand mySqlCommand = null;
@@ -167,6 +168,7 @@ namespace _telraVia
             catch (Exception er)
             {
                 Basic.error("Mysql:executeNonQuery:" + bs + ":" + sql + ":" + er.ToString());
+                return false;
             }
             finally
             {
@@ -174,6 +176,7 @@ namespace _telraVia
                 mySqlConnection.Close();
                 mySqlConnection.Dispose();
             }
+            return true;
         }
 
         static DataTable dataAdapter(string bs, string sql)
@@ -403,7 +406,7 @@ namespace _telraVia
 
 
 
-        public static void spiderModSpider(int config_id, DataTable dataTable, string interval, string cat, string url)
+        public static bool spiderModSpider(int config_id, DataTable dataTable, string interval, string cat, string url)
         {
             try
             {
@@ -424,17 +427,19 @@ namespace _telraVia
                 sql = sql.Replace("{interval}", interval);
                 sql = sql.Replace("{cat}", cat.Replace("\\", "\\\\").Replace("'", "\\'"));
                 sql = sql.Replace("{url}", url.Replace("\\", "\\\\").Replace("'", "\\'"));
-                executeNonQuery("spider", sql);
+                return executeNonQuery("spider", sql);
             }
             catch
             {
+                return false;
             }
         }
 
-        public static void spiderModSpiderRule(DataTable dataTable)
+        public static bool spiderModSpiderRule(DataTable dataTable)
         {
             try
             {
+                bool saved = true;
                 string sqls = "";
                 string sqlm = getSql("spider_mod_spider_rule");
 
@@ -451,11 +456,13 @@ namespace _telraVia
                     sqls = sqls.Replace("{result}", dataTable.Rows[i]["result"].ToString().Replace("\\", "\\\\").Replace("'", "\\'"));
                     sqls = sqls.Replace("{discard_url}", dataTable.Rows[i]["discard_url"].ToString().Replace("\\", "\\\\").Replace("'", "\\'"));
                     sqls = sqls.Replace("{discard_result}", dataTable.Rows[i]["discard_result"].ToString().Replace("\\", "\\\\").Replace("'", "\\'"));
-                    executeNonQuery("spider", sqls);
+                    saved = executeNonQuery("spider", sqls) && saved;
                 }
+                return saved;
             }
             catch
             {
+                return false;
             }
         }
 

@@ -37,8 +37,7 @@ namespace _telraVia
                 int nextRowIndex = 0;
                 // A checked box is stored as 1, otherwise 0.
                 int isFist = bool.Parse(checkBoxIsFirst.Checked.ToString()) ? 1 : 0;
-                // Throws on a non-numeric id; the empty catch below then swallows it and nothing
-                // is saved or shown.
+                // Throws on a non-numeric id; the catch below then shows the failure.
                 int webSiteId = int.Parse(textBoxWebSiteId.Text.Trim());
                 string name = textBoxName.Text.Trim();
 
@@ -83,9 +82,10 @@ namespace _telraVia
                     }
                 }
             }
-            catch
+            catch (Exception err)
             {
-
+                Basic.error("NewTaskForm:buttonSaveNewTask_Click:" + err.ToString());
+                MessageBox.Show("保存失败，请重试！");
             }
 
         }

@@ -339,13 +339,14 @@ namespace _telraVia
         {
             try
             {
-                // The button is re-enabled nowhere in this method, so a failed save leaves it
-                // disabled.
+                // A failed save shows its failure and enables the button again, for another try.
                 this.buttonSave.Enabled = false;
-                Mysql.spiderModSpider(config_id, this.getDataGridView(this.dataGridViewConfig), this.textBoxInterval.Text.Trim(), this.richTextBoxCat.Text.Trim(), this.richTextBoxUrl.Text.Trim());
-                Mysql.spiderModSpiderRule(this.getDataGridView(this.dataGridViewRuleList));
-                Mysql.spiderModSpiderRule(this.getDataGridView(this.dataGridViewRuleIntroduction));
-                Mysql.spiderModSpiderRule(this.getDataGridView(this.dataGridViewRuleCatalog));
+                bool saved = Mysql.spiderModSpider(config_id, this.getDataGridView(this.dataGridViewConfig), this.textBoxInterval.Text.Trim(), this.richTextBoxCat.Text.Trim(), this.richTextBoxUrl.Text.Trim());
+                saved = Mysql.spiderModSpiderRule(this.getDataGridView(this.dataGridViewRuleList)) && saved;
+                saved = Mysql.spiderModSpiderRule(this.getDataGridView(this.dataGridViewRuleIntroduction)) && saved;
+                saved = Mysql.spiderModSpiderRule(this.getDataGridView(this.dataGridViewRuleCatalog)) && saved;
+                if (!saved)
+                    throw new DataException("spider_mod_spider or spider_mod_spider_rule failed");
                 // current_id is this task's row index in the main form's grid. The row's name is
                 // refreshed so that it matches the saved task name.
                 mainForm.dataGridViewSpider.Rows[current_id].Cells["dataGridViewSpiderColumnName"].Value = this.dataGridViewConfig.Rows[0].Cells["dataGridViewConfigColumnName"].Value.ToString();
@@ -354,7 +355,12 @@ namespace _telraVia
                 this.Close();
                 this.Dispose();
             }
-            catch { }
+            catch (Exception err)
+            {
+                Basic.error("TaskForm:buttonSave_Click:" + err.ToString());
+                MessageBox.Show("保存失败，请重试！");
+                this.buttonSave.Enabled = true;
+            }
         }
     }
 }

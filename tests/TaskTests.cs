@@ -50,13 +50,17 @@ namespace _telraVia.Tests
                 Form editor = null;
                 var shown = Ui.Answering(() => Ui.Click(form, "添加任务ToolStripMenuItem"), fill: f =>
                 {
+                    Ui.Field<TextBox>(f, "textBoxWebSiteId").Text = "x";
+                    Ui.Field<TextBox>(f, "textBoxName").Text = " 新任务 ";
+                    Ui.Click(f, "buttonSaveNewTask");
                     Ui.Field<TextBox>(f, "textBoxWebSiteId").Text = "9";
+                    Ui.Field<TextBox>(f, "textBoxName").Text = "";
                     Ui.Click(f, "buttonSaveNewTask");
                     Ui.Field<TextBox>(f, "textBoxName").Text = " 新任务 ";
                     Ui.Field<CheckBox>(f, "checkBoxIsFirst").Checked = true;
                     Ui.Click(f, "buttonSaveNewTask");
                 });
-                Assert.Equal(new[] { "新任务名称不能为空！" }, shown);
+                Assert.Equal(new[] { "保存失败，请重试！", "新任务名称不能为空！" }, shown);
                 Assert.Equal(before + 1, Db.Count("spider", "select count(*) from spider"));
 
                 DataGridViewRow row = form.dataGridViewSpider.Rows[form.dataGridViewSpider.Rows.Count - 1];
@@ -107,11 +111,18 @@ namespace _telraVia.Tests
                     Ui.Click(editor, next);
                 Assert.Equal(4, Ui.Field<TabControl>(editor, "tabControlSet").SelectedIndex);
 
+                // A time-out that is not a number fails the save: the failure is shown and the
+                // button stays usable for the next try.
+                config.Rows[0].Cells["dataGridViewConfigColumnTime_out"].Value = "";
+                Assert.Equal(new[] { "保存失败，请重试！" }, Ui.Answering(() => Ui.Click(editor, "buttonSave")));
+                Assert.True(Ui.Field<Button>(editor, "buttonSave").Enabled);
+                config.Rows[0].Cells["dataGridViewConfigColumnTime_out"].Value = "5000";
                 shown = Ui.Answering(() => Ui.Click(editor, "buttonSave"));
                 Assert.Equal(new[] { "ok" }, shown);
                 DataTable task = Mysql.spiderGetSpiderOne(id);
                 Assert.Equal("改名's", task.Rows[0]["name"]);
                 Assert.Equal("1", task.Rows[0]["is_cache_catalog"]);
+                Assert.Equal(5000, task.Rows[0]["time_out"]);
                 Assert.StartsWith("60|30|", task.Rows[0]["interval"].ToString());
                 Assert.Equal("玄幻|3\n默认分类|1", task.Rows[0]["cat"]);
                 Assert.Equal("http://localhost/a\nhttp://localhost/b", task.Rows[0]["url"]);
