@@ -54,6 +54,9 @@ namespace _telraVia
             int id = 0;
             try
             {
+                // Workers read the grid through the window's thread.
+                if (this.dataGridViewSpider.InvokeRequired)
+                    return (int)this.dataGridViewSpider.Invoke(new Func<int, int>(getId), current_id);
                 id = int.Parse(this.dataGridViewSpider.Rows[current_id].Cells["dataGridViewSpiderColumnId"].Value.ToString());
             }
             catch
@@ -190,21 +193,27 @@ namespace _telraVia
             {
                 int current_id = int.Parse(_current_id.ToString());
 
-                run_collect_main(current_id);
+                // One round a pass, until the thread is aborted.
+                while (true)
+                {
+                    run_collect_main(current_id);
 
-                run_release_main(current_id);
+                    run_release_main(current_id);
 
-                run_release_over(current_id);
+                    run_release_over(current_id);
 
-                // The interval is in seconds. For example, 300 gives Thread.Sleep(300000).
-                int _Interval = Basic.getInterval(dataTablees[current_id, 0].Rows[0]["interval"].ToString());
+                    // The interval is in seconds. For example, 300 gives Thread.Sleep(300000).
+                    int _Interval = Basic.getInterval(dataTablees[current_id, 0].Rows[0]["interval"].ToString());
 
-                printLogs(current_id, "-------------- 本轮结束，下轮将在 " + _Interval + " 秒后重新开始：当前时间：" + System.DateTime.Now.ToString() + " -------------");
-                Thread.Sleep(1000 * _Interval);
-
-                run(_current_id);
+                    printLogs(current_id, "-------------- 本轮结束，下轮将在 " + _Interval + " 秒后重新开始：当前时间：" + System.DateTime.Now.ToString() + " -------------");
+                    Thread.Sleep(1000 * _Interval);
+                }
             }
-            catch { }
+            catch (ThreadAbortException) { }
+            catch (Exception err)
+            {
+                Basic.error("MainForm:run:" + err.ToString());
+            }
         }
 
         /*
