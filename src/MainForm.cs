@@ -120,17 +120,32 @@ namespace _telraVia
             catch { }
         }
         /*
+        * 该行及其后的行是否有任务在运行：行号是任务缓存的下标，行不能在任务运行时移动
+        */
+        private bool isRunning(int current_id)
+        {
+            for (int i = current_id; i < this.threades.Length; i++)
+                if (this.threades[i] != null && this.threades[i].IsAlive)
+                    return true;
+            return false;
+        }
+        /*
         * 设置列表
         */
         private void setDataGridView(int is_first)
         {
             try
             {
+                if (this.isRunning(0))
+                {
+                    MessageBox.Show("请先停止运行中的任务！");
+                    return;
+                }
                 DataTable dt = Mysql.spiderGetSpider(is_first);
                 int i, rows = dt.Rows.Count;
+                this.dataGridViewSpider.Rows.Clear();
                 if (rows > 0)
                 {
-                    this.dataGridViewSpider.Rows.Clear();
                     this.dataGridViewSpider.Rows.Add(rows);
 
                     for (i = 0; i < rows; i++)
@@ -728,8 +743,13 @@ namespace _telraVia
                     int id = 0;
                     int current_id = 0;
                     // The row is removed at its index, and every later row's index becomes the key
-                    // for its tab and array slots.
+                    // for its tab and array slots: so no worker at or after it may be alive.
                     this.getDataGridView(out id, out current_id);
+                    if (this.isRunning(current_id))
+                    {
+                        MessageBox.Show("请先停止运行中的任务！");
+                        return;
+                    }
                     Mysql.spiderDelSpider(id);
                     this.dataGridViewSpider.Rows.RemoveAt(current_id);
                 }
@@ -831,8 +851,10 @@ namespace _telraVia
                 string thisName = this.dataGridViewSpider.Rows[current_id].Cells[1].Value.ToString();
                 this.dataGridViewSpider.Rows[current_id].Cells["dataGridViewSpiderColumnImg"].Value = Image_stop;
                 this.dataGridViewSpider.Rows[current_id].Cells["dataGridViewSpiderColumnStatus"].Value = 0;
-                // Abort ends the thread's run loop. The log and the tab remain.
-                threades[current_id].Abort();
+                // Abort ends the thread's run loop. The log and the tab remain. .NET refuses to
+                // abort a suspended (paused) thread until it is resumed.
+                try { threades[current_id].Abort(); }
+                catch (ThreadStateException) { threades[current_id].Resume(); }
                 printLogs(current_id, ">>> 任务停止");
             }
             catch
@@ -882,12 +904,14 @@ namespace _telraVia
         {
             try
             {
-                // Every started worker is aborted on close. Empty slots are null and are skipped.
+                // Every started worker is aborted on close, a paused one as 停止 aborts it. Empty
+                // slots are null and are skipped.
                 foreach (Thread thread in this.threades)
                 {
                     if (thread != null)
                     {
-                        thread.Abort();
+                        try { thread.Abort(); }
+                        catch (ThreadStateException) { thread.Resume(); }
                     }
                 }
             }

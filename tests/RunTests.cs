@@ -162,8 +162,9 @@ namespace _telraVia.Tests
         [Fact]
         public void PausesResumesAndStopsARunningTaskAndClosingEndsIt()
         {
-            // A rule that backtracks for a long time keeps the worker busy on the list page.
-            site.Pages["/list.html"] = "<div id=\"list\">" + new string('a', 40) + "</div>";
+            // A rule that backtracks for some seconds keeps the worker busy on the list page. (Mono
+            // may hold an abort back until the match ends, once the thread has been suspended.)
+            site.Pages["/list.html"] = "<div id=\"list\">" + new string('a', 30) + "</div>";
             Start("暂停运行", 0);
             Db.Scalar("spider", "update spider_rule set regex='(a|aa)+b' where config_id=@p0 and page='list' and name='条目'", task);
             ContextMenuStrip menu = Ui.Field<ContextMenuStrip>(form, "contextMenuStrip1");
@@ -181,11 +182,17 @@ namespace _telraVia.Tests
             System.Threading.Thread worker = Ui.Field<System.Threading.Thread[]>(form, "threades")[Ui.RowOf(form, task)];
             Assert.Equal("011", enabled());
 
-            // 暂停 suspends the worker only while it runs, not while it waits: click until it does.
-            Assert.True(Ui.WaitFor(() => { Ui.Click(form, "暂停ToolStripMenuItem"); return status.Value.ToString() == "2"; }, 10));
+            Pause(status);
             Assert.Equal(System.Threading.ThreadState.Suspended, worker.ThreadState);
             Assert.Contains("任务暂停", Log().Text);
             Assert.Equal("101", enabled());
+
+            // The grid's rows are the workers' keys: while one is alive neither a list nor a
+            // delete changes them.
+            Assert.Equal(new[] { "请先停止运行中的任务！" }, Ui.Answering(() => Ui.Click(form, "非原创列表ToolStripMenuItem")));
+            Assert.Equal(new[] { "删除后将不可恢复(该任务本地数据也将一并删除)！确定删除该任务吗？", "请先停止运行中的任务！" }, Ui.Answering(() => Ui.Click(form, "删除任务ToolStripMenuItem")));
+            Assert.Equal(1, Db.Count("spider", "select count(*) from spider where id=@p0", task));
+            Assert.Equal("2", status.Value.ToString());
 
             Ui.Click(form, "运行ToolStripMenuItem");
             Assert.Equal("1", status.Value.ToString());
@@ -197,10 +204,36 @@ namespace _telraVia.Tests
             Assert.True(worker.Join(10000));
             Assert.Contains("任务停止", Log().Text);
 
-            Ui.Click(form, "运行ToolStripMenuItem");
+            // A paused task stops, and a paused task ends when the window closes.
+            Choose("运行ToolStripMenuItem");
             worker = Ui.Field<System.Threading.Thread[]>(form, "threades")[Ui.RowOf(form, task)];
+            Pause(status);
+            Choose("停止ToolStripMenuItem");
+            Assert.True(worker.Join(10000));
+            Assert.Equal(2, Log().Text.Split('\n').Count(l => l.EndsWith(">>> 任务停止")));
+
+            Choose("运行ToolStripMenuItem");
+            worker = Ui.Field<System.Threading.Thread[]>(form, "threades")[Ui.RowOf(form, task)];
+            Pause(status);
             form.Close();
             Assert.True(worker.Join(10000));
+        }
+
+        /// <summary>An item of the grid's menu, opened as a right click opens it.</summary>
+        void Choose(string item)
+        {
+            ContextMenuStrip menu = Ui.Field<ContextMenuStrip>(form, "contextMenuStrip1");
+            menu.Show(form, System.Drawing.Point.Empty);
+            Ui.Click(form, item);
+            menu.Close();
+        }
+
+        /// <summary>
+        /// 暂停 suspends the worker only while it runs, not while it waits: click until it does.
+        /// </summary>
+        void Pause(DataGridViewCell status)
+        {
+            Assert.True(Ui.WaitFor(() => { Choose("暂停ToolStripMenuItem"); return status.Value.ToString() == "2"; }, 10));
         }
 
         static string[] Chapters(int web)
