@@ -1,9 +1,6 @@
 using System;
-using System.Data;
 using System.IO;
 using System.Security.Cryptography;
-using System.Windows.Forms;
-using _telraVia;
 
 namespace _telraVia
 {

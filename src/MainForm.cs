@@ -1,15 +1,8 @@
-using MySql.Data.MySqlClient;
 using System;
 using System.ComponentModel;
 using System.Data;
-using System.Data.OleDb;
 using System.Drawing;
 using System.IO;
-using System.Runtime.Remoting;
-using System.Runtime.Remoting.Channels;
-using System.Runtime.Remoting.Lifetime;
-using System.Runtime.Remoting.Proxies;
-using System.Runtime.Remoting.Services;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;

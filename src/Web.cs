@@ -1,4 +1,3 @@
-using Microsoft.JScript;
 using System;
 using System.IO;
 using System.IO.Compression;
