@@ -41,7 +41,7 @@ namespace _telraVia
             {
                 DateTime _old = new DateTime(1970, 1, 1);
                 // Whole seconds since 1970-01-01 UTC; any failure returns 0.
-                nowTime = int.Parse(((DateTime.UtcNow.Ticks - _old.Ticks) / 10000000).ToString());
+                nowTime = Convert.ToInt32((DateTime.UtcNow.Ticks - _old.Ticks) / TimeSpan.TicksPerSecond);
             }
             catch
             {
@@ -101,13 +101,11 @@ namespace _telraVia
                 cates = cates.Replace("\r", "");
                 string[] cates_arr = Regex.getes(cates, "\n");
                 string[] cate_temp;
-                string cate;
 
                 // A line without '|', or with a non-numeric id, throws and ends the scan,
                 // returning whatever default was found so far.
-                foreach (string cate1 in cates_arr)
+                foreach (string cate in cates_arr)
                 {
-                    cate = cate1;
                     cate_temp = cate.Trim().Split('|');
 
                     if (cate_temp[0].Trim() == cat.Trim())

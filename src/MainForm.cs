@@ -19,7 +19,7 @@ namespace _telraVia
         private Bitmap Image_run = new Bitmap(Path.Combine(MainForm.currentDirectory, "images", "run.gif"));
         private Bitmap Image_stop = new Bitmap(Path.Combine(MainForm.currentDirectory, "images", "stop.gif"));
         private Bitmap Image_pause = new Bitmap(Path.Combine(MainForm.currentDirectory, "images", "pause.gif"));
-        public static string currentDirectory = Directory.GetCurrentDirectory().ToString();
+        public static string currentDirectory = Directory.GetCurrentDirectory();
         /// <summary>
         /// All four arrays are indexed by the grid row index (current_id), not by the task id. They
         /// start empty and are sized when the first task is run.
@@ -173,7 +173,7 @@ namespace _telraVia
         {
             try
             {
-                int id, current_id = int.Parse(_current_id.ToString());
+                int id, current_id = (int)_current_id;
                 id = getId(current_id);
 
                 dataTablees[current_id, 0] = Mysql.spiderGetSpiderOne(id);
@@ -199,7 +199,7 @@ namespace _telraVia
         {
             try
             {
-                int current_id = int.Parse(_current_id.ToString());
+                int current_id = (int)_current_id;
 
                 // One round a pass, until the thread is aborted.
                 while (true)
@@ -252,14 +252,13 @@ namespace _telraVia
                 long novel_id = 0;
                 long in_key_novel = 0;
 
-                string _url, html_url;
+                string html_url;
                 // The url field can hold several URLs, one per line. Each is trimmed and blank
                 // lines are skipped.
                 string[] array_urls = Regex.getes(dataTablees[current_id, 0].Rows[0]["url"].ToString(), "\n");
                 foreach (string url in array_urls)
                 {
-                    _url = url;
-                    html_url = _url.Trim();
+                    html_url = url.Trim();
                     if (html_url != "")
                     {
                         try
@@ -280,7 +279,7 @@ namespace _telraVia
                                     if (res[i, 0] != "" && res.GetLength(1) == 6)
                                     {
                                         // The novel key is built from columns 0 and 2 joined by
-                                        // "_". The same key is rebuilt for arr[0] below.
+                                        // "_".
                                         in_key_novel = Basic.getKey(res[i, 0] + "_" + res[i, 2]);
                                         // The record value controls the switch: -1 means not
                                         // stored yet, 0 means nothing to update, and any other
@@ -295,7 +294,7 @@ namespace _telraVia
                                                 {
                                                     printLogs(current_id, "> [小说名称]：" + res[i, 0] + " 不存在");
                                                     string[] arr = new string[7];
-                                                    arr[0] = Basic.getKey(res[i, 0] + "_" + res[i, 2]).ToString();
+                                                    arr[0] = in_key_novel.ToString();
                                                     arr[1] = res[i, 0];
                                                     arr[2] = res[i, 2];
                                                     arr[3] = res[i, 4];
@@ -649,7 +648,7 @@ namespace _telraVia
                 openDlg.Filter = "星河 文件(*.zalvenia)|*.zalvenia";
                 if (openDlg.ShowDialog() == DialogResult.OK)
                 {
-                    string fileName = openDlg.FileName.ToString(); //获取要打开的文件名
+                    string fileName = openDlg.FileName; //获取要打开的文件名
                     string content = System.IO.File.ReadAllText(fileName);//读取文件内容
                     DataTable d = Mysql.spiderImportInSpider(content);
                     // The cells are set by position, which follows the column order Id, Name, Img,
@@ -688,7 +687,7 @@ namespace _telraVia
                     if (keepFileDialog.ShowDialog() == DialogResult.OK)
                     {
                         string str = Mysql.spiderImportSpider(id);
-                        string path = keepFileDialog.FileName.ToString(); //获取用户输入的文件名
+                        string path = keepFileDialog.FileName; //获取用户输入的文件名
                         System.IO.File.WriteAllText(path, str, Encoding.UTF8);
                         MessageBox.Show("成功导出");
                     }
@@ -841,7 +840,6 @@ namespace _telraVia
             try
             {
                 int current_id = this.dataGridViewSpider.CurrentRow.Index;
-                string thisName = this.dataGridViewSpider.Rows[current_id].Cells[1].Value.ToString();
                 this.dataGridViewSpider.Rows[current_id].Cells["dataGridViewSpiderColumnImg"].Value = Image_stop;
                 this.dataGridViewSpider.Rows[current_id].Cells["dataGridViewSpiderColumnStatus"].Value = 0;
                 // Abort ends the thread's run loop. The log and the tab remain. .NET refuses to

@@ -18,10 +18,7 @@ namespace _telraVia
         private TextBox textBoxName;
         private Label label2;
         private TextBox textBoxWebSiteId;
-        /// <summary>
-        /// Replaced by the constructor argument; only the passed-in main form is ever written to.
-        /// </summary>
-        MainForm mainForm = new MainForm();
+        MainForm mainForm;
 
         public NewTaskForm(MainForm _mainForm)
         {
@@ -36,7 +33,7 @@ namespace _telraVia
                 int newId = 0;
                 int nextRowIndex = 0;
                 // A checked box is stored as 1, otherwise 0.
-                int isFist = bool.Parse(checkBoxIsFirst.Checked.ToString()) ? 1 : 0;
+                int isFist = checkBoxIsFirst.Checked ? 1 : 0;
                 // Throws on a non-numeric id; the catch below then shows the failure.
                 int webSiteId = int.Parse(textBoxWebSiteId.Text.Trim());
                 string name = textBoxName.Text.Trim();

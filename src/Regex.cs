@@ -252,8 +252,6 @@ namespace _telraVia
                 html = html.Replace(":", "");
                 html = html.Replace("?", "");              
                 html = html.Replace("\"", "");               
-                // Backslashes were already removed above, so this line has no further effect.
-                html = html.Replace("\\", "");
                 html = html.Replace("<", "");
                 html = html.Replace(">", "");
                 html = html.Replace("|", "");

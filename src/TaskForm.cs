@@ -11,10 +11,7 @@ namespace _telraVia
         /// </summary>
         private int config_id = 0;
         private int current_id = 0;
-        /// <summary>
-        /// This instance is replaced by the caller's form in the constructor.
-        /// </summary>
-        private MainForm mainForm = new MainForm();
+        private MainForm mainForm;
         /// <summary>
         /// The thread of the test that runs now; one test runs at a time.
         /// </summary>
@@ -280,7 +277,7 @@ namespace _telraVia
             try
             {
                 // Start and end markers bracket each test run in the same output box.
-                printLogs(int.Parse(si.ToString()), ">>>>>> 本轮测试进行中，请不要进行其他操作");
+                printLogs((int)si, ">>>>>> 本轮测试进行中，请不要进行其他操作");
                 switch (si.ToString())
                 {
                     case "2":
@@ -293,7 +290,7 @@ namespace _telraVia
                         runTestTwoDimensional(4);
                         break;
                 }
-                printLogs(int.Parse(si.ToString()), ">>>>>>>>> 本轮结束");
+                printLogs((int)si, ">>>>>>>>> 本轮结束");
             }
             catch { }
         }
@@ -325,9 +322,9 @@ namespace _telraVia
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void buttonTest2_Click(object sender, EventArgs e){try{this.startThread((object)2); }catch { }}
-        private void buttonTest3_Click(object sender, EventArgs e) { try { this.startThread((object)3); } catch { } }
-        private void buttonTest4_Click(object sender, EventArgs e) { try { this.startThread((object)4); } catch { } }
+        private void buttonTest2_Click(object sender, EventArgs e){try{this.startThread(2); }catch { }}
+        private void buttonTest3_Click(object sender, EventArgs e) { try { this.startThread(3); } catch { } }
+        private void buttonTest4_Click(object sender, EventArgs e) { try { this.startThread(4); } catch { } }
 
         /// <summary>
         /// 保存数据库

@@ -11,7 +11,6 @@ namespace _telraVia
 		public static string post(string url, string data, string encoding, int time_out)
 		{
 			string html = "";
-			string result;
 			try
 			{
 				HttpWebRequest httpWebRequest = null;
@@ -28,7 +27,7 @@ namespace _telraVia
 					httpWebRequest = (HttpWebRequest)WebRequest.Create(url.Replace("{time}", Basic.getTime().ToString()));
 					httpWebRequest.Method = "POST";
 					httpWebRequest.ContentType = "application/x-www-form-urlencoded";
-					httpWebRequest.ContentLength = (long)bytes.Length;
+					httpWebRequest.ContentLength = bytes.Length;
 					// The timeout is in milliseconds.
 					httpWebRequest.Timeout = time_out;
 					stream = httpWebRequest.GetRequestStream();
@@ -57,31 +56,24 @@ namespace _telraVia
 					if (httpWebResponse != null)
 					{
 						httpWebResponse.Close();
-						httpWebResponse = null;
 					}
 					if (streamReader != null)
 					{
 						streamReader.Close();
 					}
-					if (httpWebRequest != null)
-					{
-						httpWebRequest = null;
-					}
 				}
-				result = html;
+				return html;
 			}
 			catch
 			{
 				// Every failure ends here, including an unknown encoding name, a timeout or an
 				// HTTP error status, so "" cannot be told apart from an empty reply.
-				result = "";
+				return "";
 			}
-			return result;
 		}
 		public static string get(string url, string encoding, int time_out)
 		{
 			string html = "";
-			string result;
 			try
 			{
 				HttpWebRequest httpWebRequest = null;
@@ -114,26 +106,20 @@ namespace _telraVia
 					if (httpWebResponse != null)
 					{
 						httpWebResponse.Close();
-						httpWebResponse = null;
 					}
 					if (streamReader != null)
 					{
 						streamReader.Close();
 					}
-					if (httpWebRequest != null)
-					{
-						httpWebRequest = null;
-					}
 				}
 				// Both line-break characters are removed, so "a\r\nb" comes back as "ab". Callers
 				// get each fetched page on one line, while post returns its reply unchanged.
-				result = html.Replace("\n", "").Replace("\r", "");
+				return html.Replace("\n", "").Replace("\r", "");
 			}
 			catch
 			{
-				result = "";
+				return "";
 			}
-			return result;
 		}
 	}
 }
