@@ -39,9 +39,9 @@ namespace _telraVia
             int nowTime = 0;
             try
             {
-                DateTime _old = new DateTime(1970, 1, 1);
+                DateTime epoch = new DateTime(1970, 1, 1);
                 // Whole seconds since 1970-01-01 UTC; any failure returns 0.
-                nowTime = Convert.ToInt32((DateTime.UtcNow.Ticks - _old.Ticks) / TimeSpan.TicksPerSecond);
+                nowTime = Convert.ToInt32((DateTime.UtcNow.Ticks - epoch.Ticks) / TimeSpan.TicksPerSecond);
             }
             catch
             {
@@ -132,9 +132,9 @@ namespace _telraVia
             try
             {
                 int hour = DateTime.Now.Hour;
-                string[] cates_arr = intervales.Split('|');
+                string[] intervals_arr = intervales.Split('|');
                 // A missing or non-numeric entry for the current hour falls back to 180.
-                interval = int.Parse(cates_arr[hour]);
+                interval = int.Parse(intervals_arr[hour]);
             }
             catch
             {

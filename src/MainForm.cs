@@ -211,10 +211,10 @@ namespace _telraVia
                     run_release_over(current_id);
 
                     // The interval is in seconds. For example, 300 gives Thread.Sleep(300000).
-                    int _Interval = Basic.getInterval(dataTablees[current_id, 0].Rows[0]["interval"].ToString());
+                    int interval = Basic.getInterval(dataTablees[current_id, 0].Rows[0]["interval"].ToString());
 
-                    printLogs(current_id, "-------------- 本轮结束，下轮将在 " + _Interval + " 秒后重新开始：当前时间：" + System.DateTime.Now.ToString() + " -------------");
-                    Thread.Sleep(1000 * _Interval);
+                    printLogs(current_id, "-------------- 本轮结束，下轮将在 " + interval + " 秒后重新开始：当前时间：" + System.DateTime.Now.ToString() + " -------------");
+                    Thread.Sleep(1000 * interval);
                 }
             }
             catch (ThreadAbortException) { }
@@ -249,7 +249,7 @@ namespace _telraVia
             {
                 int id = getId(current_id);
                 int record = 0;
-                long novel_id = 0;
+                long key_catalog = 0;
                 long in_key_novel = 0;
 
                 string html_url;
@@ -283,9 +283,9 @@ namespace _telraVia
                                         in_key_novel = Basic.getKey(res[i, 0] + "_" + res[i, 2]);
                                         // The record value controls the switch: -1 means not
                                         // stored yet, 0 means nothing to update, and any other
-                                        // value is used as the local novel id. The out novel_id is
-                                        // handed on as the previous catalog key.
-                                        record = Mysql.spiderGetSpiderDataNovel(id, in_key_novel, res[i, 5], out novel_id);
+                                        // value is used as the local novel id. The stored catalog
+                                        // key is handed on to the catalog step.
+                                        record = Mysql.spiderGetSpiderDataNovel(id, in_key_novel, res[i, 5], out key_catalog);
 
                                         switch (record)
                                         {
@@ -343,7 +343,7 @@ namespace _telraVia
                                                     else
                                                     {
                                                         printLogs(current_id, "> [小说名称]：" + res[i, 0] + " 成功添加");
-                                                        run_collect_catalog(current_id, id, record, res[i, 0], res[i, 3], res[i, 4], res[i, 5], novel_id);
+                                                        run_collect_catalog(current_id, id, record, res[i, 0], res[i, 3], res[i, 4], res[i, 5], key_catalog);
                                                     }
                                                 }
                                                 catch (Exception err) { Basic.error("MainForm:run_collect_main:" + err.ToString()); }
@@ -356,7 +356,7 @@ namespace _telraVia
                                             default://章节更新
                                                 try
                                                 {
-                                                    run_collect_catalog(current_id, id, record, res[i, 0], res[i, 3], res[i, 4], res[i, 5], novel_id);
+                                                    run_collect_catalog(current_id, id, record, res[i, 0], res[i, 3], res[i, 4], res[i, 5], key_catalog);
                                                 }
                                                 catch (Exception err)
                                                 {
@@ -630,8 +630,8 @@ namespace _telraVia
         {
             try
             {
-                NewTaskForm al = new NewTaskForm(this);
-                al.ShowDialog(); //打开
+                NewTaskForm newTaskForm = new NewTaskForm(this);
+                newTaskForm.ShowDialog(); //打开
 
             }
             catch (Exception err)
@@ -686,7 +686,7 @@ namespace _telraVia
                     keepFileDialog.Filter = "星河 文件(*.zalvenia)|*.zalvenia";
                     if (keepFileDialog.ShowDialog() == DialogResult.OK)
                     {
-                        string str = Mysql.spiderImportSpider(id);
+                        string str = Mysql.spiderExportSpider(id);
                         string path = keepFileDialog.FileName; //获取用户输入的文件名
                         System.IO.File.WriteAllText(path, str, Encoding.UTF8);
                         MessageBox.Show("成功导出");
@@ -712,8 +712,8 @@ namespace _telraVia
                 this.getDataGridView(out id, out current_id);
                 if (id != 0)
                 {
-                    TaskForm newT = new TaskForm(this, id, current_id);
-                    newT.Show();
+                    TaskForm taskForm = new TaskForm(this, id, current_id);
+                    taskForm.Show();
                 }
                 else
                 {

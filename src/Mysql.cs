@@ -113,7 +113,7 @@ namespace _telraVia
             return sql;
         }
 
-        static int executeScalar(string bs, string sql)
+        static int executeScalar(string database, string sql)
         {
             int num = 0;
 
@@ -121,7 +121,7 @@ namespace _telraVia
             MySqlCommand mySqlCommand = null;
             try
             {
-                mySqlConnection = Mysql.mySqlConnection(bs);
+                mySqlConnection = Mysql.mySqlConnection(database);
                 mySqlCommand = new MySqlCommand();
                 mySqlCommand.Connection = mySqlConnection;
                 mySqlCommand.CommandText = sql;
@@ -138,7 +138,7 @@ namespace _telraVia
             }
             catch (Exception er)
             {
-                Basic.error("Mysql:executeScalar:" + bs + ":" + sql + ":" + er.ToString());
+                Basic.error("Mysql:executeScalar:" + database + ":" + sql + ":" + er.ToString());
             }
             finally
             {
@@ -151,13 +151,13 @@ namespace _telraVia
         }
 
         // false when the statement failed
-        static bool executeNonQuery(string bs, string sql)
+        static bool executeNonQuery(string database, string sql)
         {
             MySqlConnection mySqlConnection = null;
             MySqlCommand mySqlCommand = null;
             try
             {
-                mySqlConnection = Mysql.mySqlConnection(bs);
+                mySqlConnection = Mysql.mySqlConnection(database);
                 mySqlCommand = new MySqlCommand();
                 mySqlCommand.Connection = mySqlConnection;
                 mySqlCommand.CommandText = sql;
@@ -165,7 +165,7 @@ namespace _telraVia
             }
             catch (Exception er)
             {
-                Basic.error("Mysql:executeNonQuery:" + bs + ":" + sql + ":" + er.ToString());
+                Basic.error("Mysql:executeNonQuery:" + database + ":" + sql + ":" + er.ToString());
                 return false;
             }
             finally
@@ -177,7 +177,7 @@ namespace _telraVia
             return true;
         }
 
-        static DataTable dataAdapter(string bs, string sql)
+        static DataTable dataAdapter(string database, string sql)
         {
             MySqlConnection mySqlConnection = null;
             MySqlDataAdapter mySqlDataAdapter = null;
@@ -193,7 +193,7 @@ namespace _telraVia
             }
             catch (Exception er)
             {
-                Basic.error("Mysql:dataAdapter:" + bs + ":" + sql + ":" + er.ToString());
+                Basic.error("Mysql:dataAdapter:" + database + ":" + sql + ":" + er.ToString());
             }
             finally
             {
@@ -206,12 +206,12 @@ namespace _telraVia
             return dataTable;
         }
 
-        static MySqlConnection mySqlConnection(string bs)
+        static MySqlConnection mySqlConnection(string database)
         {
             try
             {
-                string ConnnectionString = bs == "web" ? webConnectionString : spiderConnnectionString;
-                MySqlConnection mySqlConnection = new MySqlConnection(ConnnectionString);
+                string connectionString = database == "web" ? webConnectionString : spiderConnnectionString;
+                MySqlConnection mySqlConnection = new MySqlConnection(connectionString);
                 mySqlConnection.Open();
                 return mySqlConnection;
             }
@@ -323,7 +323,7 @@ namespace _telraVia
         {
             try
             {
-                int ni = 0;
+                int newId = 0;
                 string sql;
                 sql = getSql("web_add_novel");
                 sql = sql.Replace("{key_name_author}", key_name_author);
@@ -334,16 +334,16 @@ namespace _telraVia
                 sql = sql.Replace("{introduction}", introduction.Replace("\\", "\\\\").Replace("'", "\\'"));
                 sql = sql.Replace("{cat_id}", cat_id);
                 sql = sql.Replace("{insert_time}", Basic.getTime().ToString());
-                ni = executeScalar("web", sql);
+                newId = executeScalar("web", sql);
 
-                if (ni % scoreSheet == 0)
+                if (newId % scoreSheet == 0)
                 {
                     sql = getSql("web_create_table_chapter");
-                    sql = sql.Replace("{table_id}", (ni / scoreSheet).ToString());
+                    sql = sql.Replace("{table_id}", (newId / scoreSheet).ToString());
                     executeNonQuery("web", sql);
                 }
 
-                return ni;
+                return newId;
             }
             catch
             {
@@ -357,7 +357,7 @@ namespace _telraVia
             try
             {
                 string sql;
-                int ni;
+                int newId;
                 string chapterText = chapter.Replace("\\", "\\\\").Replace("'", "\\'");
                 string chapterUrlText = chapter_url.Replace("\\", "\\\\").Replace("'", "\\'");
                 sql = getSql("web_add_chapter");
@@ -370,9 +370,9 @@ namespace _telraVia
                 sql = sql.Replace("{is_volume}", is_volume.ToString());
                 sql = sql.Replace("{insert_time}", Basic.getTime().ToString());
                 sql = sql.Replace("{table_id}", (int.Parse(novel_id) / scoreSheet).ToString());
-                ni = executeScalar("web", sql);
+                newId = executeScalar("web", sql);
 
-                if (ni != 0 && is_novel_update == 1)
+                if (newId != 0 && is_novel_update == 1)
                 {
                     sql = getSql("web_add_chapter_mod_novel");
                     if (is_first == "0")
@@ -394,7 +394,7 @@ namespace _telraVia
                     executeNonQuery("web", sql);
                 }
 
-                return ni;
+                return newId;
             }
             catch
             {
@@ -641,7 +641,7 @@ namespace _telraVia
             }
         }
 
-        public static string spiderImportSpider(int config_id)
+        public static string spiderExportSpider(int config_id)
         {
             try
             {

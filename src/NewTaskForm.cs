@@ -33,7 +33,7 @@ namespace _telraVia
                 int newId = 0;
                 int nextRowIndex = 0;
                 // A checked box is stored as 1, otherwise 0.
-                int isFist = checkBoxIsFirst.Checked ? 1 : 0;
+                int isFirst = checkBoxIsFirst.Checked ? 1 : 0;
                 // Throws on a non-numeric id; the catch below then shows the failure.
                 int webSiteId = int.Parse(textBoxWebSiteId.Text.Trim());
                 string name = textBoxName.Text.Trim();
@@ -44,7 +44,7 @@ namespace _telraVia
                 }
                 else
                 {
-                    newId = Mysql.spiderAddNewTask(name, isFist, webSiteId);
+                    newId = Mysql.spiderAddNewTask(name, isFirst, webSiteId);
 
                     // A returned id of 0 is treated as a failed insert.
                     if (newId == 0)
@@ -63,7 +63,7 @@ namespace _telraVia
                         // Column 2 is left unset; column 3 starts at 0.
                         mainForm.dataGridViewSpider.Rows[nextRowIndex].Cells[3].Value = 0;
 
-                        if (isFist == 1)
+                        if (isFirst == 1)
                         {
                             mainForm.dataGridViewSpider.Rows[nextRowIndex].Cells[0].Style.ForeColor = Color.Red;
                             mainForm.dataGridViewSpider.Rows[nextRowIndex].Cells[1].Style.ForeColor = Color.Red;

@@ -100,10 +100,10 @@ namespace _telraVia
             try
             {
                 //正则匹配内容  
-                System.Text.RegularExpressions.Match match3 = System.Text.RegularExpressions.Regex.Match(html, regex, System.Text.RegularExpressions.RegexOptions.IgnoreCase);
-                if (match3.Groups.Count == 2)
+                System.Text.RegularExpressions.Match match = System.Text.RegularExpressions.Regex.Match(html, regex, System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+                if (match.Groups.Count == 2)
                 {
-                    html2 = match3.Groups[1].ToString();
+                    html2 = match.Groups[1].ToString();
                     if (isDiscard(html2, discard_result))
                         html2 = "";
                 }
@@ -212,21 +212,21 @@ namespace _telraVia
                 {
                     // Several patterns are joined with "$$$" and applied in order.
                     string[] regex_array = System.Text.RegularExpressions.Regex.Split(regex, "\\$\\$\\$");
-                    foreach (string arrays in regex_array)
-                        if (arrays != "")
+                    foreach (string pattern in regex_array)
+                        if (pattern != "")
                         {
                             // The two unescape keywords decode the text, then still run as
                             // ordinary patterns in the Replace below.
-                            if (arrays == "javascript:unescape")
+                            if (pattern == "javascript:unescape")
                             {
                                  html = Microsoft.JScript.GlobalObject.unescape(html);
                             }
-                            else if (arrays == "regex:unescape")
+                            else if (pattern == "regex:unescape")
                             {
                                 html = System.Text.RegularExpressions.Regex.Unescape(html);
                             }
                             // Each pattern's matches are removed, not substituted.
-                            html = System.Text.RegularExpressions.Regex.Replace(html, arrays, "", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+                            html = System.Text.RegularExpressions.Regex.Replace(html, pattern, "", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
                         }
                 }
             }

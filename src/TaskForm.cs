@@ -63,16 +63,16 @@ namespace _telraVia
         /// <summary>
         /// 开始运行测试
         /// </summary>
-        /// <param name="si"></param>
-        private void runTestTwoDimensional(int si)
+        /// <param name="step"></param>
+        private void runTestTwoDimensional(int step)
         {
             try
             {
                 DataTable dataTable = new DataTable();
                 string _url = "", _encoding = "";
-                // si matches the step tab that holds the test controls: 2 is the list page and 4
-                // is the catalog page. Step 3 goes through runTestOneDimensional.
-                switch (si)
+                // step is the number of the step tab that holds the test controls: 2 is the list page
+                // and 4 is the catalog page. Step 3 goes through runTestOneDimensional.
+                switch (step)
                 {
                     case 2:
                         dataTable = this.getDataGridView(this.dataGridViewRuleList);
@@ -86,15 +86,15 @@ namespace _telraVia
                         break;
 
                 }
-                string[,] getValue = Run.runTwoDimensional(_url, _encoding, dataTable, 300000);
-                for (int i = 0; i < getValue.GetLength(0); i++)
+                string[,] values = Run.runTwoDimensional(_url, _encoding, dataTable, 300000);
+                for (int i = 0; i < values.GetLength(0); i++)
                 {
-                    printLogs(si, (i + 1).ToString() + ".------------------------------------------------------------------------------------");
+                    printLogs(step, (i + 1).ToString() + ".------------------------------------------------------------------------------------");
                     // Columns in each result record line up with rule rows starting at the third
                     // row, so the first two rules are skipped here. With 5 rule rows, each record
                     // holds 3 values, shown as rows 2, 3 and 4.
                     for (int j = 0; j < dataTable.Rows.Count - 2; j++)
-                        printLogs(si, "[" + dataTable.Rows[j + 2]["name"].ToString() + "]：" + getValue[i, j]);
+                        printLogs(step, "[" + dataTable.Rows[j + 2]["name"].ToString() + "]：" + values[i, j]);
                 }
             }
             catch (Exception ex)
@@ -112,9 +112,9 @@ namespace _telraVia
                 string _url = getText(textBoxTestUrl3);
                 string _encoding = getText(textBoxTestEncoding3);
                 
-                string[] getValue = Run.runOneDimensional(_url,_encoding, dataTable, 300000);
-                for (int i=0;i<getValue.Length;i++)
-                    printLogs(3,"[" + dataTable.Rows[i]["name"].ToString() + "]：" + getValue[i]);
+                string[] values = Run.runOneDimensional(_url,_encoding, dataTable, 300000);
+                for (int i=0;i<values.Length;i++)
+                    printLogs(3,"[" + dataTable.Rows[i]["name"].ToString() + "]：" + values[i]);
                 
             }
             catch (Exception ex)
@@ -124,30 +124,30 @@ namespace _telraVia
         }
 
         // 打印日志
-        private void printLogs (int si, string logs)
+        private void printLogs (int step, string logs)
         {
             try
             {
-                // Any si other than 2, 3 or 4 writes to this unattached box, so nothing appears on
+                // Any step other than 2, 3 or 4 writes to this unattached box, so nothing appears on
                 // screen.
-                RichTextBox getTextBox = new RichTextBox();
-                switch (si)
+                RichTextBox textBox = new RichTextBox();
+                switch (step)
                 {
                     case 2:
-                        getTextBox = this.richTextBoxTest2;
+                        textBox = this.richTextBoxTest2;
                         break;
                     case 3:
-                        getTextBox = this.richTextBoxTest3;
+                        textBox = this.richTextBoxTest3;
                         break;
                     case 4:
-                        getTextBox = this.richTextBoxTest4;
+                        textBox = this.richTextBoxTest4;
                         break;
                 }
                 // The test thread logs through the window's thread, as MainForm.printLogs does.
-                if (getTextBox.InvokeRequired)
-                    getTextBox.Invoke(new Action<int, string>(printLogs), si, logs);
+                if (textBox.InvokeRequired)
+                    textBox.Invoke(new Action<int, string>(printLogs), step, logs);
                 else
-                    getTextBox.AppendText(logs + "\n");
+                    textBox.AppendText(logs + "\n");
             }
             catch { }
         }
@@ -252,8 +252,8 @@ namespace _telraVia
         /// <summary>
         /// 多线程方法
         /// </summary>
-        /// <param name="si"></param>
-        private void startThread(object si)
+        /// <param name="step"></param>
+        private void startThread(object step)
         {
             try
             {
@@ -264,21 +264,21 @@ namespace _telraVia
                 if (testThread != null && testThread.IsAlive)
                     return;
                 testThread = new System.Threading.Thread(run);
-                testThread.Start(si);
+                testThread.Start(step);
             }
             catch { }
         }
         /// <summary>
         /// 线程方法分发测试功能
         /// </summary>
-        /// <param name="si"></param>
-        private void run(object si)
+        /// <param name="step"></param>
+        private void run(object step)
         {
             try
             {
                 // Start and end markers bracket each test run in the same output box.
-                printLogs((int)si, ">>>>>> 本轮测试进行中，请不要进行其他操作");
-                switch (si.ToString())
+                printLogs((int)step, ">>>>>> 本轮测试进行中，请不要进行其他操作");
+                switch (step.ToString())
                 {
                     case "2":
                         runTestTwoDimensional(2);
@@ -290,7 +290,7 @@ namespace _telraVia
                         runTestTwoDimensional(4);
                         break;
                 }
-                printLogs((int)si, ">>>>>>>>> 本轮结束");
+                printLogs((int)step, ">>>>>>>>> 本轮结束");
             }
             catch { }
         }

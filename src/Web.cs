@@ -20,8 +20,8 @@ namespace _telraVia
 				try
 				{
 					// The same encoding name encodes the form body and decodes the reply.
-					Encoding classCode = Encoding.GetEncoding(encoding);
-					byte[] bytes = classCode.GetBytes(data);
+					Encoding dataEncoding = Encoding.GetEncoding(encoding);
+					byte[] bytes = dataEncoding.GetBytes(data);
 					// Every "{time}" in the URL is replaced by the string form of Basic.getTime()
 					// before the request is built.
 					httpWebRequest = (HttpWebRequest)WebRequest.Create(url.Replace("{time}", Basic.getTime().ToString()));
