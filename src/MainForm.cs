@@ -651,18 +651,17 @@ namespace _telraVia
                     string fileName = openDlg.FileName; //获取要打开的文件名
                     string content = System.IO.File.ReadAllText(fileName);//读取文件内容
                     DataTable d = Mysql.spiderImportInSpider(content);
-                    // The cells are set by position, which follows the column order Id, Name, Img,
-                    // Status. The Img cell is left unset, so it shows the column's NullValue.
+                    // The Img cell is left unset, so it shows the column's NullValue.
                     // The id is read before the row is added, so a failed import adds no row.
                     this.dataGridViewSpider.Rows.Add(d.Rows[0]["id"].ToString());
                     int count = this.dataGridViewSpider.Rows.Count - 1;
-                    this.dataGridViewSpider.Rows[count].Cells[0].Value = d.Rows[0]["id"].ToString();
-                    this.dataGridViewSpider.Rows[count].Cells[1].Value = d.Rows[0]["name"].ToString();
-                    this.dataGridViewSpider.Rows[count].Cells[3].Value = 0;
+                    this.dataGridViewSpider.Rows[count].Cells["dataGridViewSpiderColumnId"].Value = d.Rows[0]["id"].ToString();
+                    this.dataGridViewSpider.Rows[count].Cells["dataGridViewSpiderColumnName"].Value = d.Rows[0]["name"].ToString();
+                    this.dataGridViewSpider.Rows[count].Cells["dataGridViewSpiderColumnStatus"].Value = 0;
                     if (d.Rows[0]["is_first"].ToString() == "1")
                     {
-                        this.dataGridViewSpider.Rows[count].Cells[0].Style.ForeColor = Color.Red;
-                        this.dataGridViewSpider.Rows[count].Cells[1].Style.ForeColor = Color.Red;
+                        this.dataGridViewSpider.Rows[count].Cells["dataGridViewSpiderColumnId"].Style.ForeColor = Color.Red;
+                        this.dataGridViewSpider.Rows[count].Cells["dataGridViewSpiderColumnName"].Style.ForeColor = Color.Red;
                     }
                 }
             }

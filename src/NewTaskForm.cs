@@ -58,15 +58,15 @@ namespace _telraVia
                         // editor receives that same index.
                         nextRowIndex = mainForm.dataGridViewSpider.Rows.Count - 1;
 
-                        mainForm.dataGridViewSpider.Rows[nextRowIndex].Cells[0].Value = newId;
-                        mainForm.dataGridViewSpider.Rows[nextRowIndex].Cells[1].Value = name;
-                        // Column 2 is left unset; column 3 starts at 0.
-                        mainForm.dataGridViewSpider.Rows[nextRowIndex].Cells[3].Value = 0;
+                        mainForm.dataGridViewSpider.Rows[nextRowIndex].Cells["dataGridViewSpiderColumnId"].Value = newId;
+                        mainForm.dataGridViewSpider.Rows[nextRowIndex].Cells["dataGridViewSpiderColumnName"].Value = name;
+                        // The Img cell is left unset; the status starts at 0.
+                        mainForm.dataGridViewSpider.Rows[nextRowIndex].Cells["dataGridViewSpiderColumnStatus"].Value = 0;
 
                         if (isFirst == 1)
                         {
-                            mainForm.dataGridViewSpider.Rows[nextRowIndex].Cells[0].Style.ForeColor = Color.Red;
-                            mainForm.dataGridViewSpider.Rows[nextRowIndex].Cells[1].Style.ForeColor = Color.Red;
+                            mainForm.dataGridViewSpider.Rows[nextRowIndex].Cells["dataGridViewSpiderColumnId"].Style.ForeColor = Color.Red;
+                            mainForm.dataGridViewSpider.Rows[nextRowIndex].Cells["dataGridViewSpiderColumnName"].Style.ForeColor = Color.Red;
                         }
 
                         TaskForm taskForm = new TaskForm(mainForm, newId, nextRowIndex);
