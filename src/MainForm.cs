@@ -28,9 +28,9 @@ namespace _telraVia
         private Thread[] threades = new Thread[0];
         /// <summary>
         /// The slots in the second dimension are 0 = task row, 1 = list rules, 2 = introduction
-        /// rules, 3 = catalog rules. The array is re-created with width 4 when the first task runs.
+        /// rules, 3 = catalog rules.
         /// </summary>
-        private DataTable[,] dataTablees = new DataTable[0, 9];
+        private DataTable[,] dataTablees = new DataTable[0, 4];
         private RichTextBox[] richTextBoxes = new RichTextBox[0];
 
         public MainForm()
